@@ -1,0 +1,14 @@
+namespace WMEncoderLib
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    [Guid("AB5AF3CC-9347-4DC1-92E3-B96537B8C446"), TypeLibType(0x1000), ComImport, InterfaceType((short) 2)]
+    public interface _IWMEncBasicEditEvents
+    {
+        [DispId(0x9e0)]
+        void OnStateChange([In] WMENC_BASICEDIT_STATE enumState);
+        [DispId(0x9e1)]
+        void OnError([In] int hResult);
+    }
+}

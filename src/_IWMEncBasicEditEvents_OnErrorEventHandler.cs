@@ -1,0 +1,7 @@
+namespace WMEncoderLib
+{
+    using System.Runtime.InteropServices;
+
+    [ComVisible(false)]
+    public delegate void _IWMEncBasicEditEvents_OnErrorEventHandler([In] int hResult);
+}
