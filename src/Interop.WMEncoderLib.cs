@@ -111,6 +111,8 @@ namespace WMEncoderLib
         public virtual extern void Stop();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xa80)]
         public virtual extern short GetStream([In] WMENC_SOURCE_TYPE enumSrcType, [In] int lOutputAudienceIndex, [In] short iOutputRenderSite, [In] int lcidLang, [MarshalAs(UnmanagedType.Struct)] out object pvarInputFile, [MarshalAs(UnmanagedType.Struct)] out object pvarInputAudienceIndex);
+        public virtual extern event _IWMEncBasicEditEvents_OnErrorEventHandler OnError;
+        public virtual extern event _IWMEncBasicEditEvents_OnStateChangeEventHandler OnStateChange;
     }
 
     [ClassInterface((short) 0), Guid("632B606B-BBC6-11D2-A329-006097C4E476"), TypeLibType((short) 2), ComSourceInterfaces(typeof(_IWMEncoderAppEvents)), ComImport]
@@ -174,5 +176,16 @@ namespace WMEncoderLib
         public virtual extern void SetWatermark([In] WMENC_SOURCE_TYPE enumSourceType, [In] short iIndex, [In, MarshalAs(UnmanagedType.BStr)] string bstrWaterMarkName, [In, MarshalAs(UnmanagedType.BStr)] string bstrCLSID, [In, MarshalAs(UnmanagedType.BStr)] string bstrConfigFile);
         [DispId(0x479), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Flush();
+        public virtual extern event _IWMEncoderEvents_OnClientDNSNameResolvedEventHandler OnClientDNSNameResolved;
+        public virtual extern event _IWMEncoderEvents_OnAcquireCredentialsEventHandler OnAcquireCredentials;
+        public virtual extern event _IWMEncoderEvents_OnIndexerStateChangeEventHandler OnIndexerStateChange;
+        public virtual extern event _IWMEncoderEvents_OnDeviceControlStateChangeEventHandler OnDeviceControlStateChange;
+        public virtual extern event _IWMEncoderEvents_OnSourceStateChangeEventHandler OnSourceStateChange;
+        public virtual extern event _IWMEncoderEvents_OnClientDisconnectEventHandler OnClientDisconnect;
+        public virtual extern event _IWMEncoderEvents_OnClientConnectEventHandler OnClientConnect;
+        public virtual extern event _IWMEncoderEvents_OnConfigChangeEventHandler OnConfigChange;
+        public virtual extern event _IWMEncoderEvents_OnArchiveStateChangeEventHandler OnArchiveStateChange;
+        public virtual extern event _IWMEncoderEvents_OnErrorEventHandler OnError;
+        public virtual extern event _IWMEncoderEvents_OnStateChangeEventHandler OnStateChange;
     }
 }

@@ -1,0 +1,22 @@
+using System;
+using WMEncoderLib;
+using WMEncoderStandIn;
+
+ComHost.Register();
+var encoder = new WMEncoder();
+var events = ComHost.Events<_IWMEncoderEvents_Event>(encoder);
+events.OnStateChange += state => Console.WriteLine("Encoder: " + state);
+events.OnArchiveStateChange += (type, state) => Console.WriteLine("Archive: " + state);
+events.OnError += error => Console.WriteLine("Error: " + error);
+encoder.SetLocaleID(1033);
+encoder.Save("example.cfg");
+encoder.Load("example.cfg");
+encoder.Start();
+encoder.Archive(WMENC_ARCHIVE_TYPE.WMENC_ARCHIVE_LOCAL, WMENC_ARCHIVE_OPERATION.WMENC_ARCHIVE_START);
+encoder.SendScript(0, "caption", "Hello");
+encoder.Stop();
+var profile = new WMEncProfile2();
+profile.AddAudience(64000);
+profile.AddAudience(300000);
+profile.SaveToFile("example.prx");
+Console.WriteLine(new WMEncProfileManager().GetDetailsString("example", 1033));
