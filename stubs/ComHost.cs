@@ -57,7 +57,8 @@ internal class Settings : SortedDictionary<string, string>
     {
         foreach (var line in text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
         {
-            this[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
+            var pair = line.Split(new[] { '=' }, 2);
+            this[pair[0]] = pair[1];
         }
     }
 

@@ -19,7 +19,7 @@ public class Profile : WMEncProfile2
     internal int Media => settings.Keys.Where(key => key.Contains(".")).Aggregate(0, (media, key) => media | int.Parse(key.Split('.')[1]));
     internal string Details(string name) => $"{name}: audiences {string.Join(", ", Items("Audience").Select(bitrate => bitrate + " bps"))}; languages {string.Join(", ", settings.Where(setting => setting.Key.StartsWith("Language.")).SelectMany(setting => setting.Value.Split(',')).Distinct())}";
 
-    private List<string> Items(string key) => settings.TryGetValue(key, out var items) ? items.Split(',').ToList() : new List<string>();
+    private List<string> Items(string key) => settings.TryGetValue(key, out var items) ? items.Split(',').ToList() : new();
 
     private void Set(string key, IEnumerable<string> items)
     {

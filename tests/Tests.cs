@@ -59,8 +59,7 @@ public class Tests
         loaded.Load("encoder.cfg");
         var duration = 0;
         loaded.GetAudioLevel(WMENC_AUDIOLEVEL_UNITS.WMENC_AUDIOLEVEL_DB, 0, ref duration, out var level, out _, out _, out _, out _, out _);
-        Assert.Equal(new object[] { false, true, "logo", "logo.cfg", double.NegativeInfinity }, new object[] { loaded.get_RecordingMute(0), loaded.get_RecordingMute(1), loaded.GetWatermark(WMENC_VIDEO, 0, out var config, out _), config, level });
-        Assert.NotNull(loaded.get_WatermarkCollection(WMENC_VIDEO));
+        Assert.Equal(new object[] { false, true, "logo", "logo.cfg", double.NegativeInfinity, true }, new object[] { loaded.get_RecordingMute(0), loaded.get_RecordingMute(1), loaded.GetWatermark(WMENC_VIDEO, 0, out var config, out _), config, level, loaded.get_WatermarkCollection(WMENC_VIDEO) != null });
         Assert.Throws<FileNotFoundException>(() => loaded.Load("missing.cfg"));
     }
 
