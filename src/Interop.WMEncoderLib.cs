@@ -1,9 +1,7 @@
 namespace WMEncoderLib
 {
-    using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
 
     #pragma warning disable 1591
 

@@ -1,6 +1,5 @@
 namespace WMEncoderLib
 {
-    using System;
     using System.Runtime.InteropServices;
 
     [Guid("AB5AF3CC-9347-4DC1-92E3-B96537B8C446"), TypeLibType(0x1000), ComImport, InterfaceType((short) 2)]

@@ -1,6 +1,5 @@
 namespace WMEncoderLib
 {
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     [ClassInterface(ClassInterfaceType.None)]
