@@ -129,7 +129,7 @@ namespace WMEncoderLib
         [DispId(0x452)] void OnSourceStateChange(WMENC_SOURCE_STATE enumState, WMENC_SOURCE_TYPE enumType, short iIndex, [MarshalAs(BStr)] string bstrSourceGroup);
         [DispId(0x453)] void OnDeviceControlStateChange(WMENC_DEVICECONTROL_STATE enumState, [MarshalAs(BStr)] string bstrName, [MarshalAs(BStr)] string bstrScheme);
         [DispId(0x454)] void OnIndexerStateChange(WMENC_INDEXER_STATE enumIndexerState, [MarshalAs(BStr)] string bstrFile);
-        [DispId(0x455)] void OnAcquireCredentials([MarshalAs(BStr)] string bstrRealm, [MarshalAs(BStr)] string bstrSite, [In, Out, MarshalAs(Struct)] ref object pvarUser, [In, Out, MarshalAs(Struct)] ref object pvarPassword, [In, Out, MarshalAs(Struct)] ref object plFlags);
+        [DispId(0x455)] void OnAcquireCredentials([MarshalAs(BStr)] string bstrRealm, [MarshalAs(BStr)] string bstrSite, [MarshalAs(Struct)] ref object pvarUser, [MarshalAs(Struct)] ref object pvarPassword, [MarshalAs(Struct)] ref object plFlags);
         [DispId(0x456)] void OnClientDNSNameResolved([MarshalAs(BStr)] string bstrIPAddress, [MarshalAs(BStr)] string bstrDNSName);
     }
 

@@ -78,10 +78,10 @@ public class Profile : WMEncProfile2
     public IWMEncAudienceObj AddAudience(int bitrate)
     {
         Set("Audience", Items("Audience").Append(bitrate.ToString()));
-        return new Audience(bitrate);
+        return new Audience();
     }
 
-    public IWMEncAudienceObj get_Audience(int index) => new Audience(int.Parse(Items("Audience")[index]));
+    public IWMEncAudienceObj get_Audience(int index) => Items("Audience").Select(bitrate => new Audience()).ElementAt(index);
 
     public void DeleteAudience(int index)
     {
@@ -122,9 +122,6 @@ public class Profile : WMEncProfile2
 
 public class Audience : IWMEncAudienceObj
 {
-    public readonly int Bitrate;
-
-    public Audience(int bitrate) => Bitrate = bitrate;
 }
 
 [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
