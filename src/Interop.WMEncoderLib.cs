@@ -5,7 +5,7 @@ namespace WMEncoderLib
 
     #pragma warning disable 1591
 
-    [ClassInterface((short) 0), Guid("A5AC04E7-3E13-48CE-A43F-9FBA59DB1544"), TypeLibType((short) 2), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("A5AC04E7-3E13-48CE-A43F-9FBA59DB1544"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class WMEncProfile2Class : IWMEncProfile2, WMEncProfile2
     {
         [DispId(0xbec), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -80,7 +80,7 @@ namespace WMEncoderLib
         public virtual extern void set_EnableTimecode([In] short iRenderSiteIndex, [In] bool pfTimecode);
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("A8D3AD02-7508-4004-B2E9-AD33F087F43C"), ComImport]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("A8D3AD02-7508-4004-B2E9-AD33F087F43C"), ComImport]
     public class WMEncProfileManagerClass : IWMEncProfileManager, WMEncProfileManager
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -94,7 +94,7 @@ namespace WMEncoderLib
         public virtual extern string GetDetailsString([In, MarshalAs(UnmanagedType.BStr)] string bstrProfileName, [In] int lcid);
     }
 
-    [ClassInterface((short) 0), Guid("216D96AA-9109-472E-8CDD-821C952C4D6E"), ComSourceInterfaces(typeof(_IWMEncBasicEditEvents)), TypeLibType((short) 2), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("216D96AA-9109-472E-8CDD-821C952C4D6E"), ComSourceInterfaces(typeof(_IWMEncBasicEditEvents)), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class WMEncStreamEditClass : IWMEncStreamEdit, WMEncStreamEdit, _IWMEncBasicEditEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xa79)]
@@ -113,7 +113,7 @@ namespace WMEncoderLib
         public virtual extern event _IWMEncBasicEditEvents_OnStateChangeEventHandler OnStateChange;
     }
 
-    [ClassInterface((short) 0), Guid("632B606B-BBC6-11D2-A329-006097C4E476"), TypeLibType((short) 2), ComSourceInterfaces(typeof(_IWMEncoderAppEvents)), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("632B606B-BBC6-11D2-A329-006097C4E476"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces(typeof(_IWMEncoderAppEvents)), ComImport]
     public class WMEncoderAppClass : IWMEncoderApp, WMEncoderApp, _IWMEncoderAppEvents_Event
     {
         [DispId(0x51c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -127,7 +127,7 @@ namespace WMEncoderLib
         public virtual extern void SaveProperties([In] WMENCAPP_PROP_CLASS enumClass);
     }
 
-    [ClassInterface((short) 0), ComSourceInterfaces(typeof(_IWMEncoderEvents)), TypeLibType((short) 2), ComImport, Guid("632B606A-BBC6-11D2-A329-006097C4E476")]
+    [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(_IWMEncoderEvents)), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, Guid("632B606A-BBC6-11D2-A329-006097C4E476")]
     public class WMEncoderClass : IWMEncoder2, WMEncoder, _IWMEncoderEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x468)]

@@ -117,7 +117,7 @@ namespace WMEncoderLib
     [Guid("40C41438-34DE-46E4-849F-C06C9353B187"), ComImport]
     public interface IWMEncWatermarkCollection { }
 
-    [Guid("0474B0D2-C59E-406A-9C26-717B531E0AC8"), TypeLibType(0x1000), ComImport, InterfaceType((short) 2)]
+    [Guid("0474B0D2-C59E-406A-9C26-717B531E0AC8"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IWMEncoderEvents
     {
         [DispId(0x44c)] void OnStateChange(WMENC_ENCODER_STATE enumState);
@@ -133,20 +133,20 @@ namespace WMEncoderLib
         [DispId(0x456)] void OnClientDNSNameResolved([MarshalAs(BStr)] string bstrIPAddress, [MarshalAs(BStr)] string bstrDNSName);
     }
 
-    [Guid("AA73807F-9137-4BED-84AB-6966135F6FC3"), TypeLibType(0x1000), ComImport, InterfaceType((short) 2)]
+    [Guid("AA73807F-9137-4BED-84AB-6966135F6FC3"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IWMEncoderAppEvents { }
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IWMEncoderAppEvents_Event { }
 
-    [ComEventInterface(typeof(_IWMEncBasicEditEvents), typeof(_IWMEncBasicEditEvents_EventProvider)), ComVisible(false), TypeLibType((short) 0x10)]
+    [ComEventInterface(typeof(_IWMEncBasicEditEvents), typeof(_IWMEncBasicEditEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IWMEncBasicEditEvents_Event
     {
         event _IWMEncBasicEditEvents_OnStateChangeEventHandler OnStateChange;
         event _IWMEncBasicEditEvents_OnErrorEventHandler OnError;
     }
 
-    [ComEventInterface(typeof(_IWMEncoderEvents), typeof(_IWMEncoderEvents_EventProvider)), ComVisible(false), TypeLibType((short) 0x10)]
+    [ComEventInterface(typeof(_IWMEncoderEvents), typeof(_IWMEncoderEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IWMEncoderEvents_Event
     {
         event _IWMEncoderEvents_OnStateChangeEventHandler OnStateChange;

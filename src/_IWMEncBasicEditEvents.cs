@@ -2,7 +2,7 @@ namespace WMEncoderLib
 {
     using System.Runtime.InteropServices;
 
-    [Guid("AB5AF3CC-9347-4DC1-92E3-B96537B8C446"), TypeLibType(0x1000), ComImport, InterfaceType((short) 2)]
+    [Guid("AB5AF3CC-9347-4DC1-92E3-B96537B8C446"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IWMEncBasicEditEvents
     {
         [DispId(0x9e0)]
